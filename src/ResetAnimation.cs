@@ -1,0 +1,80 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using DragonBones;
+using static DragonBones.UnityFactory;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+
+
+public class ResetAnimation : MonoBehaviour, IPointerDownHandler
+{
+    private const string normalanimationn = "normal";
+  
+    public UnityArmatureComponent animacionn;
+    Armature armature;
+
+    [SerializeField, HideInInspector]
+    private UnityDragonBonesData data;
+
+    [HideInInspector]
+    public string factory;
+   
+
+    public bool animar;
+
+    public float contador;
+    public string OnMouse = ("squat");
+
+    /// <summary>
+    /// True while a tap's lock runs; further taps are ignored until it clears.
+    /// </summary>
+    bool sas;
+    void Start()
+    {
+      
+        AudioSource asp = GetComponent<AudioSource>();
+        UnityFactory.factory.autoSearch = true;
+        // The data must be loaded before the armature named by factory can be built from it.
+        UnityFactory.factory.LoadData(data);
+        var animationgameObj = this.gameObject;
+        // Create
+        animacionn = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, animationgameObj);
+
+    }
+
+
+  
+
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        if (!sas)
+        {
+            // StartCoroutine runs up to its first yield at once, so sas is already true before
+            // Play starts; contador is the lock length in seconds.
+            StartCoroutine(comenzarAnimacion(OnMouse, contador));
+            animacionn.animation.Play(OnMouse);
+            
+        }
+       
+    }
+
+    /// <summary>
+    /// Holds the tap lock for countUser seconds; zero still lasts until the next frame.
+    /// </summary>
+    public IEnumerator comenzarAnimacion(string animacion, float countUser)
+    {
+        
+        sas = true;
+
+
+        yield return new WaitForSeconds(countUser);
+        
+
+        sas = false;
+       
+       
+        
+    }
+
+}
