@@ -33,7 +33,7 @@ public class elsa : MonoBehaviour
     
     void Update()
     {
-        if (tiempo > 0.0f)
+        if (estado > 0)
         {
             tiempo -= Time.deltaTime;
             if (tiempo <= 0.0f)

@@ -85,6 +85,10 @@ public class Trabajos
         Assert.Equal(0, VG.lanza.cont);
         // A hit with poses left doesn't win.
         Assert.False(VG.jg.fin.activeSelf);
+        // At elsa's default durations, 0.5 each, the second wait is zero and the game still resumes.
+        els.duracioncambio = els.duraciontotal = 0.5f;
+        Assert.Contains(": acierto, pose 2", Ejecutar(Acierto()));
+        Assert.True(VG.lanza.curv.img1.enabled);
     }
 
     [Fact]
