@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 
 public class ResetAnimation : MonoBehaviour, IPointerDownHandler
 {
-    private const string normalanimationn = "normal";
+    private const string normalanimation = "normal";
   
     public UnityArmatureComponent animacionn;
     Armature armature;
@@ -29,7 +29,7 @@ public class ResetAnimation : MonoBehaviour, IPointerDownHandler
     /// <summary>
     /// True while a tap's lock runs; further taps are ignored until it clears.
     /// </summary>
-    bool sas;
+    bool bloqueado;
     void Start()
     {
       
@@ -48,9 +48,9 @@ public class ResetAnimation : MonoBehaviour, IPointerDownHandler
 
     public void OnPointerDown(PointerEventData eventData)
     {
-        if (!sas)
+        if (!bloqueado)
         {
-            // StartCoroutine runs up to its first yield at once, so sas is already true before
+            // StartCoroutine runs up to its first yield at once, so bloqueado is already true before
             // Play starts; contador is the lock length in seconds.
             StartCoroutine(comenzarAnimacion(OnMouse, contador));
             animacionn.animation.Play(OnMouse);
@@ -60,18 +60,18 @@ public class ResetAnimation : MonoBehaviour, IPointerDownHandler
     }
 
     /// <summary>
-    /// Holds the tap lock for countUser seconds; zero still lasts until the next frame.
+    /// Holds the tap lock for segundos seconds; zero still lasts until the next frame.
     /// </summary>
-    public IEnumerator comenzarAnimacion(string animacion, float countUser)
+    public IEnumerator comenzarAnimacion(string animacion, float segundos)
     {
         
-        sas = true;
+        bloqueado = true;
 
 
-        yield return new WaitForSeconds(countUser);
+        yield return new WaitForSeconds(segundos);
         
 
-        sas = false;
+        bloqueado = false;
        
        
         
