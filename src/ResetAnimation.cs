@@ -24,7 +24,7 @@ public class ResetAnimation : MonoBehaviour, IPointerDownHandler
     public bool animar;
 
     public float contador;
-    public string OnMouse = ("squat");
+    public string OnMouse = "squat";
 
     /// <summary>
     /// True while a tap's lock runs; further taps are ignored until it clears.
@@ -37,9 +37,8 @@ public class ResetAnimation : MonoBehaviour, IPointerDownHandler
         UnityFactory.factory.autoSearch = true;
         // The data must be loaded before the armature named by factory can be built from it.
         UnityFactory.factory.LoadData(data);
-        var animationgameObj = this.gameObject;
         // Create
-        animacionn = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, animationgameObj);
+        animacionn = UnityFactory.factory.BuildArmatureComponent(factory, null, null, null, gameObject);
 
     }
 
