@@ -10,7 +10,7 @@ public class falsemask : MonoBehaviour
 
     void Start()
     {
-        StartCoroutine(coroutineA());
+        StartCoroutine(Esperar());
     }
 
     void Update()
@@ -20,7 +20,7 @@ public class falsemask : MonoBehaviour
     /// <summary>
     /// Finishes after two waits of tiempo seconds, e.g. 1.5 gives 3 seconds in all.
     /// </summary>
-    IEnumerator coroutineA()
+    IEnumerator Esperar()
     {
         yield return new WaitForSeconds(tiempo);
        
